@@ -1,0 +1,7 @@
+namespace PixelEngine
+{
+	public class PixGameBase
+	{
+		public static PixInputManager InputManager { get; private set; } = new PixInputManager();
+	}
+}
