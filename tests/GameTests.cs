@@ -83,7 +83,7 @@ namespace Candy.Tests
 		}
 
 		[Fact]
-		public void HoldingRightWalksMirroredAStepPerWalkFrame()
+		public void WalkingRightIsMirroredAndStepsPerWalkFrameAndLeftStepsBack()
 		{
 			PSMHost host = Start(false);
 			string[][] frames = Play(host, Enumerable.Repeat("Right", 30).ToArray());
@@ -96,6 +96,7 @@ namespace Candy.Tests
 			Brother.Instance.Animation.Play("WalkLeft");
 			Brother.Instance.Animation.Update(1);
 			Assert.Equal(new[] { 232f, 120f }, new[] { InGame.Instance.Player.X, Brother.Instance.X });
+			Assert.Contains("Girl.png 32+32 at 216,400" + Tint, Play(host, Enumerable.Repeat("Left", 15).ToArray())[14]);
 		}
 
 		[Fact]
