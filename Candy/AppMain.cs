@@ -9,16 +9,14 @@ namespace Candy
 		static void Main (string[] args)
 		{
 			
-			PSMHost psm;
-			psm = new PSMHost();
+			PSMHost psm = new PSMHost();
 			
 			int width = 0, height = 0;
 			
 			// width and height are outputs only; the host fills them in from the fixed 960 width.
 			psm.SetScreenScale(960, ref width, ref height);
 			
-			CandyGame newGame = new CandyGame(width, height, true);
-			psm.StartGame(newGame);
+			psm.StartGame(new CandyGame(width, height, true));
 			
 			
 			// Loop forever.

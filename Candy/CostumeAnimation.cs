@@ -1,4 +1,3 @@
-using System;
 using PixelEngine;
 
 namespace Candy
@@ -9,7 +8,7 @@ namespace Candy
         {
             // Brother costumes get no step callback, so only the player's own costume triggers
             // Player.Step while walking left or right.
-            AddSequence("WalkLeft", new[] { 0, 1 }, 0, true, costume.IsForBrother ? null : (Action)InGame.Instance.Player.Step);
+            AddSequence("WalkLeft", new[] { 0, 1 }, 0, true, costume.IsForBrother ? null : InGame.Instance.Player.Step);
             AddMirroredSequence("WalkRight", "WalkLeft");
             AddSequence("Stand", new[] { 0, 1 }, 0, false);
 

@@ -36,7 +36,7 @@ namespace Candy
 			var drawX = X;
 
 			// Tinting by room light keeps the fence matched to the room.
-			var color = (PixColor)Color * Room.LightColor;
+			var color = Color * Room.LightColor;
 
 			if (this.DrawStart)
 			{
